@@ -15,6 +15,20 @@ using UnityEngine;
 /// </summary>
 public class PlayerData : MonoBehaviour {
 
+	//ステータスの列番号（GlobalParam.playerState・FixState）
+	public enum STATUS{
+		ATK = 0,
+		DEF = 1,
+		HP = 2,
+		SPEED = 3,
+	};
+
+	//スキルの列番号（SkillState）：発動率（10000分率）、エフェクト
+	public enum SKILL{
+		PAR = 3,
+		EFFECTID = 5,
+	};
+
 	//メンバ変数
 	private int m_difficultyMode;
 
