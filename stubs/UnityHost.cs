@@ -41,7 +41,9 @@ namespace UnityEngine
 
         public static int frame { get; private set; }
         public static string loadedLevel { get; private set; }
-        public static bool quitRequested { get; internal set; }
+        public static bool quitRequested { get; set; }
+        /// <summary>Runs after each scene load, with the scene's name.</summary>
+        public static event Action<string> sceneLoaded;
         /// <summary>Exceptions thrown by the scripts; like Unity, the frame goes on after each is logged.</summary>
         public static readonly List<Exception> errors = new List<Exception>();
 
@@ -109,6 +111,7 @@ namespace UnityEngine
             {
                 if (go.transform.parent == null && go.activeInHierarchy) Activated(go);
             }
+            sceneLoaded?.Invoke(name);
         }
 
         /// <summary>One frame: Start, Update, due Invokes and Destroys, then a requested LoadLevel.</summary>
@@ -166,7 +169,7 @@ namespace UnityEngine
             mouseHeld = false;
             GameObject target = pressTarget;
             pressTarget = null;
-            if (target && target.activeInHierarchy) target.SendMessage("OnClick");
+            if (target && target.activeInHierarchy) target.SendMessage("OnClick", null, false);
         }
 
         /// <summary>Holds a key down from the next frame on; null lets it go.</summary>

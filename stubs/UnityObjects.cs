@@ -6,6 +6,7 @@
  * Host (UnityHost.cs).
  */
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -160,6 +161,11 @@ namespace UnityEngine
         /// <summary>Calls the method on every component of an active object, as Unity does.</summary>
         public void SendMessage(string methodName, object value)
         {
+            SendMessage(methodName, value, true);
+        }
+
+        internal void SendMessage(string methodName, object value, bool requireReceiver)
+        {
             bool received = false;
             if (activeInHierarchy)
             {
@@ -172,7 +178,7 @@ namespace UnityEngine
                     m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
                 }
             }
-            if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver! (" + name + ")");
+            if (!received && requireReceiver) Debug.LogError("SendMessage " + methodName + " has no receiver! (" + name + ")");
         }
 
         public static GameObject FindWithTag(string tag)
@@ -226,7 +232,7 @@ namespace UnityEngine
         }
     }
 
-    public class Transform : Component
+    public class Transform : Component, IEnumerable
     {
         internal readonly List<Transform> children = new List<Transform>();
         Transform parentTransform;
@@ -234,6 +240,8 @@ namespace UnityEngine
         public Vector3 position { get; set; }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
         public Quaternion rotation { get; set; } = Quaternion.identity;
+
+        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         /// <summary>Setting the parent keeps the world position, as Unity's parent property does.</summary>
         public Transform parent
