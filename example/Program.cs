@@ -38,10 +38,8 @@ public static class Program
         string line;
         while (!Host.quitRequested && (line = Console.ReadLine()) != null)
         {
-            string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-            if (words.Length == 0) continue;
-            if (words[0] == "quit") break;
-            try { Run(words); }
+            if (line.Trim() == "quit") break;
+            try { Command(line); }
             catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException)
             {
                 Console.WriteLine("? " + e.Message);
@@ -50,8 +48,11 @@ public static class Program
         PlayerPrefs.Save();
     }
 
-    static void Run(string[] words)
+    /// <summary>Runs one typed command.</summary>
+    public static void Command(string line)
     {
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0) return;
         switch (words[0])
         {
             case "wait":
@@ -122,7 +123,8 @@ public static class Program
         foreach (Transform child in go.transform) Walk(child.gameObject, order);
     }
 
-    static GameObject Find(string name)
+    /// <summary>The active object of that name (NAME#2: the second), in the order of the hierarchy.</summary>
+    public static GameObject Find(string name)
     {
         return Active().FirstOrDefault(a => a.name == name).go;
     }

@@ -377,8 +377,8 @@ public class EndingEventController : MonoBehaviour {
 		
 		text.gameObject.GetComponent<TypewriterEffect>().ResetToBeginning();
 		jugeFlg = false;
-		//テキストを表示させるメソッドを呼ぶ
-		nextNum = NowNum - 1;
+		//返事を見せたまま、次のクリックで質問の前の文に戻る
+		NowNum = NowNum - 2;
 		jugeButton.SetActive(false);
 	}
 

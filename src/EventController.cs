@@ -421,7 +421,9 @@ public class EventController : MonoBehaviour
         text.gameObject.GetComponent<TypewriterEffect>().ResetToBeginning();
         jugeFlg = false;
         Debug.Log(NowNum + " + "+nextNum);
-        nextNum = NowNum - 1;
+        //返事を見せたまま、次のクリックで質問の前の文に戻る
+        nextNum = 0;
+        NowNum = NowNum - 2;
         jugeButton.SetActive(false);
     }
 

@@ -2,8 +2,8 @@
  * One party member in battle, the counterpart of EnemyControoler. Start registers the member in
  * GlobalParam.LivePlayerObj and loads its stats. In STEP.GAME its attack timer runs up to its speed;
  * then one of its learned skills may fire through SkillMaster, else a plain attack hits the boss or
- * a live enemy. The hero also attacks at once from the attack button. Damage lowers HP and the HP
- * bar; at 0 the member leaves the battle, and when the whole party is down the game is over.
+ * a live enemy. The hero also attacks at once from the attack button. Damage lowers HP, which the
+ * HP bar follows; at 0 the member leaves the battle, and when the whole party is down the game is over.
  * ChangeState raises ATK, DEF or both for a while.
  */
 using UnityEngine;
@@ -51,6 +51,9 @@ public class PlayerControoler : MonoBehaviour {
   }
   
   void Update () {
+    //HPバーは回復もダメージも追従
+    playerHP.value = (float)HP/MaxHP;
+    
     if(GlobalParam.nowStep == GlobalParam.STEP.GAME && !deadFlg){
       AttackAddTime += Time.deltaTime;
       
@@ -98,7 +101,6 @@ public class PlayerControoler : MonoBehaviour {
     effectId = (int)PlayerData.PlayerState[playerID,5];
     
     HP = MaxHP;
-    playerHP.value = 1.0f;
   }
   
   ///習得したスキルの発動判定（スキルIDはキャラ×3＋習得順）
@@ -173,7 +175,6 @@ public class PlayerControoler : MonoBehaviour {
       HP = 0;
       PlayerDead();
     }
-    playerHP.value = (float)HP/MaxHP;
   }
   
   void PlayerDead(){
