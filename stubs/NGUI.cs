@@ -131,7 +131,6 @@ public class UIButton : MonoBehaviour
     /// <summary>The sprite shown while the button rests; it shows on the button's own sprite.</summary>
     public string normalSprite
     {
-        get { return GetComponent<UISprite>()?.spriteName; }
         set { UISprite sprite = GetComponent<UISprite>(); if (sprite != null) sprite.spriteName = value; }
     }
 

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Unity engine's value types, assets and media components (namespace
  * UnityEngine): Vector2/3, Quaternion, Color, Font and AudioClip placeholders (the art and sound are
- * missing), AudioSource (clip, volume, mute, playing state, the last one-shot), AudioListener,
+ * missing), AudioSource (clip, volume, mute, playing state), AudioListener,
  * Animation (a clip plays for a fixed time) and the two attributes the scripts carry.
  */
 using System;
@@ -25,8 +25,6 @@ namespace UnityEngine
         {
             return new Vector3(Mathf.Lerp(a.x, b.x, t), Mathf.Lerp(a.y, b.y, t), Mathf.Lerp(a.z, b.z, t));
         }
-
-        public override string ToString() { return "(" + x + ", " + y + ", " + z + ")"; }
     }
 
     public struct Quaternion
@@ -55,14 +53,13 @@ namespace UnityEngine
         public float volume = 1f;
         public bool mute;
         public bool isPlaying { get; private set; }
-        /// <summary>The last clip played over the music, for the host and the tests to hear.</summary>
-        public AudioClip lastOneShot { get; private set; }
 
         public void Play() { isPlaying = true; }
 
         public void Stop() { isPlaying = false; }
 
-        public void PlayOneShot(AudioClip clip) { lastOneShot = clip; }
+        /// <summary>There is no sound device: an effect over the music has nothing to play on.</summary>
+        public void PlayOneShot(AudioClip clip) { }
     }
 
     public class Animation : Behaviour

@@ -98,8 +98,8 @@ public class BattleTests : GameTest
     {
         HeldParty();
         PlayerControoler hurt = Player(3);
-        hurt.SendMessage("Damage", 30L);
-        Player(1).SendMessage("Damage", 5L);
+        hurt.gameObject.SendMessage("Damage", 30L);
+        Player(1).gameObject.SendMessage("Damage", 5L);
 
         SkillMaster.DoSkill(7, 2);
 

@@ -152,11 +152,11 @@ public class ProgressTests : GameTest
         Battle();
         PlayerControoler elf = Script<PlayerControoler>("Player1");
 
-        elf.SendMessage("Damage", elf.HP);
+        elf.gameObject.SendMessage("Damage", elf.HP);
         Assert.Null(GlobalParam.LivePlayerObj[1]);
         Host.Step();
         Assert.Equal(GlobalParam.STEP.GAME, GlobalParam.nowStep);
-        Script<PlayerControoler>("Player0").SendMessage("Damage", 100000L);
+        Find("Player0").SendMessage("Damage", 100000L);
         Wait(1.1f);
         Assert.Equal(GlobalParam.STEP.GAMEOVER, GlobalParam.nowStep);
         Assert.Equal("You Defeated…", Text("GameTextLabel"));
