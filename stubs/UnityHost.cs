@@ -3,8 +3,9 @@
  * part (example/) and the tests use in its place: scene builders registered by name, one frame at a
  * time, the pointer pressed on and released over an object, a key pressed. A frame runs Start, then
  * Update on active enabled behaviours, then due Invokes and Destroys; a LoadLevel takes effect at
- * the end of the frame and destroys the old scene, as in Unity. Awake and OnEnable run when an
- * object first becomes active, and for a scene once its builder has made every object.
+ * the end of the frame and destroys the old scene, as in Unity. Awake (then OnApplicationPause(false))
+ * runs when an object first becomes active, OnEnable each time; for a scene, once its builder has
+ * made every object.
  */
 using System;
 using System.Collections.Generic;
@@ -238,6 +239,9 @@ namespace UnityEngine
             {
                 c.awoken = true;
                 if (c.awake != null) Call(c.awake);
+                // As in Unity, a starting object hears OnApplicationPause(false) after its Awake.
+                MethodInfo pause = FindMethod(c.GetType(), "OnApplicationPause");
+                if (pause != null) Call(() => pause.Invoke(c, BindingFlags.DoNotWrapExceptions, null, new object[] { false }, null));
             }
             if (c is Behaviour b && b.enabled && c.onEnable != null) Call(c.onEnable);
         }

@@ -15,7 +15,9 @@ public class ProgressTests : GameTest
     public void CountersCountUpAndAnHourAwayBringsItsExpAndGold()
     {
         Saved(("ExpAddTime", TicksAgo(3600)), ("PlayerLevel0", 10));
-        Battle();
+        Load("Main");
+        Assert.NotNull(Find("debuglabel"));
+        Until(() => Find("debuglabel") == null, 2.1f);
         Assert.Equal(44, GlobalParam.HaveExp);
         Assert.Equal(22, GlobalParam.haveGold);
         Assert.Equal("44", Text("expText"));
