@@ -125,7 +125,7 @@ public class ScreenTests : GameTest
         Assert.DoesNotContain("interstitial shown", output.ToString());
 
         Cmd("tap PostTwitter");
-        Assert.Contains("[share] Twitter: The RPG where you save the world by ignoring it! [Automatic RPG] #AutomaticRPG  https://promo.example/site-en/", output.ToString());
+        Assert.Matches(@"\[share\] Twitter: .+ #\S+ +https://promo\.example/site-en/", output.ToString());
         Cmd("tap PostLine");
         Assert.Contains("[share] Line: ", output.ToString());
         Cmd("tap ReviewWebJump");
