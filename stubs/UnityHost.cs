@@ -40,7 +40,7 @@ namespace UnityEngine
         internal static KeyCode? key;
         internal static int keyDownFrame = -1;
 
-        public static int frame { get; private set; }
+        internal static int frame { get; private set; }
         public static string loadedLevel { get; private set; }
         public static bool quitRequested { get; set; }
         /// <summary>Runs after each scene load, with the scene's name.</summary>
