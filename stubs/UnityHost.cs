@@ -267,12 +267,10 @@ namespace UnityEngine
                 if (!ReferenceEquals(parent, null)) parent.children.Remove(go.transform);
                 foreach (Component c in go.components) c.destroyed = true;
                 foreach (Transform child in go.transform.children.ToArray()) Kill(child.gameObject);
-                invokes.RemoveAll(t => t.target != null && t.target.go == go);
             }
             else if (victim is Component c)
             {
                 c.go.components.Remove(c);
-                invokes.RemoveAll(t => t.target == c);
             }
         }
 
@@ -328,12 +326,11 @@ namespace UnityEngine
 
         static void CopyFields(object from, object to, Dictionary<object, object> map)
         {
-            bool engineOwn = from.GetType().Assembly == typeof(Host).Assembly;
             for (Type t = from.GetType(); t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (!f.IsPublic && !(engineOwn && t.Assembly == typeof(Host).Assembly)) continue;
+                    if (!f.IsPublic && t.Assembly != typeof(Host).Assembly) continue;
                     f.SetValue(to, Remap(f.GetValue(from), map));
                 }
             }
