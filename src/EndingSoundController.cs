@@ -84,6 +84,8 @@ public class EndingSoundController : MonoBehaviour {
 	}
 	public void BGMController(bool swich){
 		if(swich==true){
+			bgmChangeFlg=false;
+			mainCameraAudio.volume=1f;
 			mainCameraAudio.Play();
 		}else{
 			bgmChangeFlg=true;

@@ -24,7 +24,8 @@ public class SoundController : MonoBehaviour {
     /// </summary>
     private float fadeSpeed = 1;
     /// <summary>
-    /// Set by BGMController(false) and cleared by Update once the music volume reaches zero.
+    /// Set by BGMController(false) and cleared by Update once the music volume reaches zero, or by
+    /// BGMController(true).
     /// </summary>
     private bool bgmChangeFlg = false;
     public AudioClip lastBattleBGM;
@@ -89,8 +90,7 @@ public class SoundController : MonoBehaviour {
             float deltaFade = Mathf.Clamp01(Time.deltaTime * fadeSpeed);
 
             mainCameraAudio.volume -= deltaFade;
-            // The fade leaves the volume at zero; BGMController(true) only calls Play and does not
-            // raise the volume again.
+            // The fade leaves the volume at zero; BGMController(true) raises it to 1 again.
             if (mainCameraAudio.volume <= 0.0f)
             {
                 bgmChangeFlg = false;
@@ -139,6 +139,8 @@ public class SoundController : MonoBehaviour {
 
         if (swich)
         {
+            bgmChangeFlg = false;
+            mainCameraAudio.volume = 1f;
             mainCameraAudio.Play();
         }
         else {

@@ -64,7 +64,7 @@ public class ScreenTests : GameTest
     }
 
     [Fact]
-    public void SoundSwitchMutesIsSavedAndTheMusicChangesForTheBoss()
+    public void SoundSwitchMutesIsSavedTheMusicChangesForTheBossAndComesBackAfterAFade()
     {
         Saved();
         Battle();
@@ -82,6 +82,13 @@ public class ScreenTests : GameTest
         Until(() => music.clip.name == "bgm_boss", 3);
         Assert.True(music.isPlaying);
         Assert.NotNull(Find("WarringText"));
+
+        SoundController sound = Script<SoundController>("SoundController");
+        sound.BGMController(false);
+        Wait(0.5f);
+        sound.BGMController(true);
+        Wait(1);
+        Assert.Equal(1f, music.volume);
     }
 
     [Fact]

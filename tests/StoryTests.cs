@@ -98,7 +98,7 @@ public class StoryTests : GameTest
     }
 
     [Fact]
-    public void EndingSoundSwitchMutesAndIsSaved()
+    public void EndingSoundSwitchMutesIsSavedAndMusicComesBackAfterAFade()
     {
         Saved();
         Load("EndingEvent");
@@ -108,5 +108,12 @@ public class StoryTests : GameTest
         Assert.Equal("Off", PlayerPrefs.GetString("Sound"));
         Cmd("tap SoundSwich");
         Assert.False(Find("MainCamera").GetComponent<AudioSource>().mute);
+
+        EndingSoundController sound = Script<EndingSoundController>("EndingSoundController");
+        sound.BGMController(false);
+        Wait(0.5f);
+        sound.BGMController(true);
+        Wait(1);
+        Assert.Equal(1f, Find("MainCamera").GetComponent<AudioSource>().volume);
     }
 }
