@@ -143,7 +143,7 @@ public class EnemyControoler : MonoBehaviour {
       if(AttackStartFlg && !attakingFlg){
         int target = TargetChoise();
         if(target != -1){
-          enemySprite.gameObject.transform.position = new Vector3(enemySprite.gameObject.transform.position.x - 0.08f, enemySprite.gameObject.transform.position.y, enemySprite.gameObject.transform.position.y);
+          enemySprite.gameObject.transform.position = new Vector3(enemySprite.gameObject.transform.position.x - 0.08f, enemySprite.gameObject.transform.position.y, enemySprite.gameObject.transform.position.z);
           attakingFlg = true;
           EnemyAttack(target);
         }else{
@@ -153,7 +153,7 @@ public class EnemyControoler : MonoBehaviour {
         
         effAddTime += Time.deltaTime;
         float dis = Mathf.Lerp(enemySprite.gameObject.transform.position.x, enemySprite.gameObject.transform.position.x + 0.08f,effTime);
-        enemySprite.gameObject.transform.position = new Vector3(dis, enemySprite.gameObject.transform.position.y, enemySprite.gameObject.transform.position.y);
+        enemySprite.gameObject.transform.position = new Vector3(dis, enemySprite.gameObject.transform.position.y, enemySprite.gameObject.transform.position.z);
         
         if(effAddTime > effTime){
           attakingFlg = false;
@@ -487,7 +487,7 @@ public class EnemyControoler : MonoBehaviour {
     Debug.Log(HP+" + "+ damage);
     GlobalParam.EnemyHPDamage[EnemyPosNum] = (HPMax - HP);
     shake_is_active = true;
-    if(HP<=0){
+    if(HP<=0 && !deadFlg){
       
       EnemyDead();
     }

@@ -138,7 +138,7 @@ public class SkillMaster : MonoBehaviour
                 }
                 else
                 {
-                    targetHpID = PlayerTargetChoise();
+                    targetHpID = EnemyTargetChoise();
                     if (targetHpID != -1)
                     {
                         target[targetHpID] = GlobalParam.LivePlayerObj[targetHpID];
@@ -177,7 +177,7 @@ public class SkillMaster : MonoBehaviour
                     }
                     else
                     {
-                        targetHpID = EnemyTargetChoise();
+                        targetHpID = PlayerTargetChoise();
                         if (targetHpID != -1)
                         {
                             target[targetHpID] = GlobalParam.LiveEnemyObj[targetHpID];
@@ -412,8 +412,8 @@ public class SkillMaster : MonoBehaviour
             if (GlobalParam.LivePlayerObj[targetNum])
             {
 
-                //攻撃側の計算　：　ベースの攻撃力 × スキル倍率 + 装備品上昇値。
-                fixATK = (int)((GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().ATK + GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().upState[0]) * PlayerData.SkillState[skillID, 1] / 100f);
+                //攻撃側の計算　：　ベースの攻撃力 + 上昇値。
+                fixATK = (int)(GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().ATK + GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().upState[0]);
 
                 //防御側の計算　：　ベース防御力 + 
                 fixDEF = GlobalParam.FixState[targetNum, 1] + GlobalParam.LivePlayerObj[targetNum].GetComponent<PlayerControoler>().upState[1];
@@ -608,7 +608,7 @@ public class SkillMaster : MonoBehaviour
         {
 
             //生きているやつらの中でダメージを受けているやつから狙う
-            int maxDamage = 0;
+            long maxDamage = 0;
 
             //生きてるやつらの中でダメージを受けているやつを探す。
             for (int i = 0; i < GlobalParam.EnemyHPDamage.Length; i++)
@@ -618,6 +618,7 @@ public class SkillMaster : MonoBehaviour
                 {
 
                     targetNum = i;
+                    maxDamage = GlobalParam.EnemyHPDamage[i];
 
                 }
             }

@@ -92,7 +92,7 @@ private void CheckDropItem()
 		int haveItems= PlayerPrefs.GetInt("HaveItem"+itemID);
 		haveItems++;
 		//持ってるドロップの数が9以上だったらゴールドに変換する
-		if(haveItems >= 9)
+		if(haveItems > 9)
 		{
 			haveItems = 9;
 			GlobalParam.haveGold += DropItemData.ItemState[itemID,2];

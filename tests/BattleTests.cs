@@ -27,7 +27,7 @@ public class BattleTests : GameTest
     }
 
     [Fact]
-    public void AttackButtonMakesTheHeroHitAtOnceByTheFormulaAndKillAtZeroHP()
+    public void AttackButtonMakesTheHeroHitAtOnceByTheFormulaAndKillOnceAtZeroHP()
     {
         Saved();
         Battle();
@@ -46,6 +46,12 @@ public class BattleTests : GameTest
         Assert.True(GlobalParam.HaveExp > 0);
         Assert.Equal(GlobalParam.HaveExp + "EXP", Text("ExpText(Clone)"));
         Assert.Equal(enemy.HPMax, enemy.HP);
+
+        enemy.HP = 1;
+        enemy.gameObject.SendMessage("Damage", 1L);
+        long exp = GlobalParam.HaveExp;
+        enemy.gameObject.SendMessage("Damage", 1L);
+        Assert.Equal(exp, GlobalParam.HaveExp);
     }
 
     [Fact]
@@ -91,6 +97,20 @@ public class BattleTests : GameTest
         int power = PlayerData.SkillState[skill, 1];
         double a = GlobalParam.FixState[user, 0], d = Enemy(hit[0]).DEF;
         Assert.InRange(before[hit[0]] - Enemy(hit[0]).HP, (long)(Hit(a, d) * 0.95 * power / 100), (long)(Hit(a, d) * 1.05 * power / 100) + 1);
+    }
+
+    [Fact]
+    public void EnemyAttackSkillHitsAMemberByTheSkillsPowerOnce()
+    {
+        HeldParty();
+        Enemy(0).ATK = 400;
+        long[] before = Enumerable.Range(0, 5).Select(i => Player(i).HP).ToArray();
+
+        SkillMaster.DoSkill(15, 0);
+
+        int hit = Enumerable.Range(0, 5).Single(i => Player(i).HP < before[i]);
+        double a = Enemy(0).ATK, d = GlobalParam.FixState[hit, 1];
+        Assert.InRange(before[hit] - Player(hit).HP, (long)(Hit(a, d) * 0.95 * 1.55), (long)(Hit(a, d) * 1.05 * 1.55) + 1);
     }
 
     [Fact]
@@ -185,9 +205,9 @@ public class BattleTests : GameTest
     }
 
     [Fact]
-    public void NinthOfAnItemTurnsIntoGold()
+    public void TenthOfAnItemTurnsIntoGold()
     {
-        foreach (int id in new[] { 0, 1, 25, 50 }) PlayerPrefs.SetInt("HaveItem" + id, 8);
+        foreach (int id in new[] { 0, 1, 25, 50 }) PlayerPrefs.SetInt("HaveItem" + id, 9);
 
         int item = ChestWithAnItem();
 
