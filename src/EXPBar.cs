@@ -84,7 +84,7 @@ public class EXPBar : MonoBehaviour {
         }else if(diff<1000000000000){    tmpExp += 50000000000;
         }else if(diff<10000000000000){   tmpExp += 500000000000; 
         }else if(diff<100000000000000){  tmpExp += 5000000000000;
-        }else{                           tmpExp += 500000000000;
+        }else{                           tmpExp += 50000000000000;
         }
       }else{
         tmpExp = GlobalParam.HaveExp;

@@ -140,6 +140,7 @@ public class EventController : MonoBehaviour
         if (GlobalParam.storyMissonID == 23)
         {
             mainCameraAudio.clip = lastBattle;
+            mainCameraAudio.Play();
         }
 
         if (GlobalParam.langage != 0) {
@@ -381,6 +382,7 @@ public class EventController : MonoBehaviour
         { 
             Enemy.gameObject.SetActive(true);
         }
+        Enemy.enabled = true;
 
         if (EventData.exEventNum[exEventNum, 2] < 100)
         {

@@ -44,7 +44,7 @@ public class ItemWindowControler : MonoBehaviour
             {
                 activeFlg = true;
                 Ray ray = cam.ScreenPointToRay(Input.mousePosition);
-                tch = Input.GetTouch(0);
+                tch = Input.touchCount > 0 ? Input.GetTouch(0) : new Touch();
                 tchMovePos = tch.deltaPosition.y;
                 //もしRayに当たったら・・・
                 if (Physics.Raycast(ray, out hit, 1000))

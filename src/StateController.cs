@@ -52,7 +52,7 @@ public class StateController : MonoBehaviour
         if (!PlayerPrefs.HasKey("OpningFlg")) {
 
             Application.LoadLevel("OpningEvent");
-
+            return;
         }
 
 
