@@ -136,9 +136,9 @@ namespace UnityEngine
 
         public static bool GetMouseButtonDown(int button) { return GetMouseButton(button) && Host.mouseDownFrame == Host.frame; }
 
-        /// <summary>The pointer is a finger on the game's phones: one touch that does not move.</summary>
         public static int touchCount { get { return Host.mouseHeld ? 1 : 0; } }
 
+        /// <summary>The pointer is a finger on the game's phones: one touch that does not move.</summary>
         public static Touch GetTouch(int index)
         {
             if (index != 0 || !Host.mouseHeld) throw new ArgumentException("Index out of bounds.");
