@@ -122,7 +122,7 @@ public class EnemyControoler : MonoBehaviour {
         ChoiceSprite(GameData.MissionData[GlobalParam.MissionID,1]);
       }
       
-      GetComponent<TweenPosition>().enabled = (true);
+      GetComponent<TweenPosition>().enabled = true;
     }
   }
   
@@ -531,7 +531,7 @@ public class EnemyControoler : MonoBehaviour {
       }
       
       
-      buttoleController.GetComponent<BattleViewController>().nowEnemyCount = (restEmenyCount);
+      buttoleController.GetComponent<BattleViewController>().nowEnemyCount = restEmenyCount;
     }
     
     stateChangeAddTime = stateChangeTime;

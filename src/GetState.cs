@@ -148,7 +148,7 @@ public class GetState : MonoBehaviour
                 GlobalParam.goldUp  = (DropItemData.ItemState[itemId, 1] * GlobalParam.HaveItem[itemId]);
                 break;
             case 10:
-                ItemBust[targetId]   = ((DropItemData.ItemState[itemId, 1]) * GlobalParam.HaveItem[itemId]) / (float)(100) + 1;
+                ItemBust[targetId]   = (DropItemData.ItemState[itemId, 1] * GlobalParam.HaveItem[itemId]) / 100f + 1;
                 break;
         }
 

@@ -361,7 +361,7 @@ public class SkillMaster : MonoBehaviour
 
             //回復量割合で変わる。
 
-            healHP = (long)((double)target[targetNum].GetComponent<PlayerControoler>().MaxHP * (double)((PlayerData.SkillState[skillID, 1] + GlobalParam.skillPowerUp[useCharacterID]) / 100f));
+            healHP = (long)(target[targetNum].GetComponent<PlayerControoler>().MaxHP * (double)((PlayerData.SkillState[skillID, 1] + GlobalParam.skillPowerUp[useCharacterID]) / 100f));
 
             battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, 5], healHP, false);
 
@@ -378,7 +378,7 @@ public class SkillMaster : MonoBehaviour
         else
         {
 
-            healHP = (long)((double)target[targetNum].GetComponent<EnemyControoler>().HPMax * (double)(PlayerData.SkillState[skillID, 1] / 100f));
+            healHP = (long)(target[targetNum].GetComponent<EnemyControoler>().HPMax * (double)(PlayerData.SkillState[skillID, 1] / 100f));
 
             //回復量表示
             battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, 5], healHP, true);
@@ -419,7 +419,7 @@ public class SkillMaster : MonoBehaviour
                 fixDEF = GlobalParam.FixState[targetNum, 1] + GlobalParam.LivePlayerObj[targetNum].GetComponent<PlayerControoler>().upState[1];
 
                 //ダメージ計算
-                damage = (int)(fixATK / (fixATK * fixATK + fixDEF * fixDEF) * (fixATK * fixATK) * rand * (double)((double)PlayerData.SkillState[skillID, 1]) / 100);
+                damage = (int)(fixATK / (fixATK * fixATK + fixDEF * fixDEF) * (fixATK * fixATK) * rand * PlayerData.SkillState[skillID, 1] / 100);
 
             }
 

@@ -32,11 +32,11 @@ public class UIRoot_Custom : MonoBehaviour
 
             // Example: a 320x240 reference on a 1080x1920 screen gives (1920*320)/(1080*240) ≈
             // 2.37, so the height becomes 240*2.37, truncated to 568.
-            float aspectRatio = (float)(Screen.height * manualWidth) / (float)(Screen.width * manualHeight);
+            float aspectRatio = (float)(Screen.height * manualWidth) / (Screen.width * manualHeight);
 
             if (aspectRatio > 1f)
             {
-                height = (int)((float)height * aspectRatio);
+                height = (int)(height * aspectRatio);
             }
 
             if (uiRoot_.manualHeight != height)
