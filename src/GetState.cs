@@ -173,9 +173,7 @@ public class GetState : MonoBehaviour
     public static bool SaveTimeState()
     { 
         bool saveFlg = true;
-        long saveTime = 0;
-
-        saveTime = System.DateTime.Now.Ticks;
+        long saveTime = System.DateTime.Now.Ticks;
 
         PlayerPrefs.SetString("ExpAddTime", saveTime.ToString());
 

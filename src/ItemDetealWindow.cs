@@ -34,14 +34,8 @@ public class ItemDetealWindow : MonoBehaviour
             itemText.text = DropItemData.ItemTextEn[itemId];
         }
 
-         string spriteName  = string.Empty;
-         float  scale       = 0f;
-
-
-            spriteName  = "item_" + itemId.ToString();
-            scale       = 4.5f;
-
-
+        string spriteName  = "item_" + itemId.ToString();
+        float  scale       = 4.5f;
 
         int h = atlas.GetSprite(spriteName).height;
         int w = atlas.GetSprite(spriteName).width;

@@ -46,10 +46,8 @@ public class ShopItemPlate : MonoBehaviour {
 
 		price.text = needGold + "G";
 
-		string atlasStr = string.Empty;
-		float scaleVal = 0f;
-		atlasStr = "item_" + itemId;//itemのatlerスプライト(アイコン画像)
-		scaleVal = 5f;
+		string atlasStr = "item_" + itemId;//itemのatlerスプライト(アイコン画像)
+		float scaleVal = 5f;
 
 		int _height = atlas.GetSprite(atlasStr).height;
 		int _width = atlas.GetSprite(atlasStr).width;
