@@ -297,7 +297,7 @@ public class EnemyControoler : MonoBehaviour {
     if(!skillOn){
       float btlPar = UnityEngine.Random.Range(0.95f, 1.05f);
         double d = GlobalParam.FixState[target,(int)PlayerData.STATUS.DEF] + GlobalParam.LivePlayerObj[target].GetComponent<PlayerControoler>().upState[(int)PlayerData.STATUS.DEF];
-        double a = ATK + upState[0];
+        double a = ATK + upState[(int)PlayerData.STATUS.ATK];
         long atk = (long)(a/(a*a + d*d)*(a*a)*btlPar);
         if(atk<1){atk = 1;}
       if(target >= 0){

@@ -49,12 +49,12 @@ public class PlayerStatePlate : MonoBehaviour {
 		}
 		
 		label[2].text=levelUPNeedExp.ToString();
-		label[3].text=GlobalParam.FixState[playerID,0].ToString();
-		label[4].text="(+"+(GlobalParam.FixState[playerID,0]-GlobalParam.playerState[playerID,0]).ToString()+")";
-		label[5].text=GlobalParam.FixState[playerID,1].ToString();
-		label[6].text="(+"+(GlobalParam.FixState[playerID,1]-GlobalParam.playerState[playerID,1]).ToString()+")";
-		label[7].text=GlobalParam.FixState[playerID,2].ToString();
-		label[8].text="(+"+(GlobalParam.FixState[playerID,2]-GlobalParam.playerState[playerID,2]).ToString()+")";
+		label[3].text=GlobalParam.FixState[playerID,(int)PlayerData.STATUS.ATK].ToString();
+		label[4].text="(+"+(GlobalParam.FixState[playerID,(int)PlayerData.STATUS.ATK]-GlobalParam.playerState[playerID,(int)PlayerData.STATUS.ATK]).ToString()+")";
+		label[5].text=GlobalParam.FixState[playerID,(int)PlayerData.STATUS.DEF].ToString();
+		label[6].text="(+"+(GlobalParam.FixState[playerID,(int)PlayerData.STATUS.DEF]-GlobalParam.playerState[playerID,(int)PlayerData.STATUS.DEF]).ToString()+")";
+		label[7].text=GlobalParam.FixState[playerID,(int)PlayerData.STATUS.HP].ToString();
+		label[8].text="(+"+(GlobalParam.FixState[playerID,(int)PlayerData.STATUS.HP]-GlobalParam.playerState[playerID,(int)PlayerData.STATUS.HP]).ToString()+")";
 
 	}
 	void LevelUP(){

@@ -308,7 +308,7 @@ public class SkillMaster : MonoBehaviour
 
             target[targetNum].GetComponent<PlayerControoler>().ComboCount = PlayerData.SkillState[skillID, 1];
 
-            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, 5], -1, false);
+            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], -1, false);
 
             
         }
@@ -316,7 +316,7 @@ public class SkillMaster : MonoBehaviour
         {
             target[targetNum].GetComponent<EnemyControoler>().ComboCount = PlayerData.SkillState[skillID, 1];
 
-            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, 5], -1, true);
+            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], -1, true);
 
             
         }
@@ -329,7 +329,7 @@ public class SkillMaster : MonoBehaviour
         if (side == "Player")
         {
 
-            battleViewController.ShowStateEffect(targetNum, PlayerData.SkillState[skillID, 5], true);
+            battleViewController.ShowStateEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], true);
 
             int changeValue = PlayerData.SkillState[skillID, 1];
 
@@ -340,7 +340,7 @@ public class SkillMaster : MonoBehaviour
         else
         {
 
-            battleViewController.ShowStateEffect(targetNum, PlayerData.SkillState[skillID, 5], false);
+            battleViewController.ShowStateEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], false);
 
             int changeValue = PlayerData.SkillState[skillID, 1];
 
@@ -363,7 +363,7 @@ public class SkillMaster : MonoBehaviour
 
             healHP = (long)(target[targetNum].GetComponent<PlayerControoler>().MaxHP * (double)((PlayerData.SkillState[skillID, 1] + GlobalParam.skillPowerUp[useCharacterID]) / 100f));
 
-            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, 5], healHP, false);
+            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], healHP, false);
 
             target[targetNum].GetComponent<PlayerControoler>().HP += healHP;
 
@@ -373,7 +373,7 @@ public class SkillMaster : MonoBehaviour
                 target[targetNum].GetComponent<PlayerControoler>().HP = target[targetNum].GetComponent<PlayerControoler>().MaxHP;
             }
 
-            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, 5], healHP, false);
+            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], healHP, false);
         }
         else
         {
@@ -381,7 +381,7 @@ public class SkillMaster : MonoBehaviour
             healHP = (long)(target[targetNum].GetComponent<EnemyControoler>().HPMax * (double)(PlayerData.SkillState[skillID, 1] / 100f));
 
             //回復量表示
-            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, 5], healHP, true);
+            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], healHP, true);
 
             target[targetNum].GetComponent<EnemyControoler>().HP += healHP;
 
@@ -391,7 +391,7 @@ public class SkillMaster : MonoBehaviour
                 target[targetNum].GetComponent<EnemyControoler>().HP = target[targetNum].GetComponent<EnemyControoler>().HPMax;
             }
             //回復量表示
-            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, 5], healHP, true);
+            battleViewController.ShowHealEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], healHP, true);
         }
     }
 
@@ -413,10 +413,10 @@ public class SkillMaster : MonoBehaviour
             {
 
                 //攻撃側の計算　：　ベースの攻撃力 + 上昇値。
-                fixATK = (int)(GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().ATK + GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().upState[0]);
+                fixATK = (int)(GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().ATK + GlobalParam.LiveEnemyObj[useCharacterID].GetComponent<EnemyControoler>().upState[(int)PlayerData.STATUS.ATK]);
 
                 //防御側の計算　：　ベース防御力 + 
-                fixDEF = GlobalParam.FixState[targetNum, 1] + GlobalParam.LivePlayerObj[targetNum].GetComponent<PlayerControoler>().upState[1];
+                fixDEF = GlobalParam.FixState[targetNum, (int)PlayerData.STATUS.DEF] + GlobalParam.LivePlayerObj[targetNum].GetComponent<PlayerControoler>().upState[(int)PlayerData.STATUS.DEF];
 
                 //ダメージ計算
                 damage = (int)(fixATK / (fixATK * fixATK + fixDEF * fixDEF) * (fixATK * fixATK) * rand * PlayerData.SkillState[skillID, 1] / 100);
@@ -430,10 +430,10 @@ public class SkillMaster : MonoBehaviour
             if (GlobalParam.LivePlayerObj[useCharacterID])
             {
                 //攻撃側の計算　：　ベースの攻撃力 + 上昇値。
-                fixATK = (int)(GlobalParam.FixState[useCharacterID, 0] + GlobalParam.LivePlayerObj[useCharacterID].GetComponent<PlayerControoler>().upState[0]);
+                fixATK = (int)(GlobalParam.FixState[useCharacterID, (int)PlayerData.STATUS.ATK] + GlobalParam.LivePlayerObj[useCharacterID].GetComponent<PlayerControoler>().upState[(int)PlayerData.STATUS.ATK]);
 
                 //防御側の計算　：　ベース防御力 + 上昇値。
-                fixDEF = GlobalParam.LiveEnemyObj[targetNum].GetComponent<EnemyControoler>().DEF + GlobalParam.LiveEnemyObj[targetNum].GetComponent<EnemyControoler>().upState[1];
+                fixDEF = GlobalParam.LiveEnemyObj[targetNum].GetComponent<EnemyControoler>().DEF + GlobalParam.LiveEnemyObj[targetNum].GetComponent<EnemyControoler>().upState[(int)PlayerData.STATUS.DEF];
 
                 //ダメージ計算
                 damage = (int)(fixATK / (fixATK * fixATK + fixDEF * fixDEF) * (fixATK * fixATK) * rand * (PlayerData.SkillState[skillID, 1] + GlobalParam.skillPowerUp[useCharacterID]) / 100);
@@ -451,7 +451,7 @@ public class SkillMaster : MonoBehaviour
         if (side == "Player")
         {
             //ダメージを食らった表示
-            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, 5], damage, false);
+            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], damage, false);
 
             battleController.PlayerDamage(targetNum, damage);
 
@@ -462,7 +462,7 @@ public class SkillMaster : MonoBehaviour
         else
         {
             //ダメージを食らった表示
-            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, 5], damage, true);
+            battleViewController.ShowDamageEffect(targetNum, PlayerData.SkillState[skillID, (int)PlayerData.SKILL.EFFECTID], damage, true);
 
             battleController.EnemyDamage(targetNum, damage);
 
