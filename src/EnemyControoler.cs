@@ -409,10 +409,10 @@ public class EnemyControoler : MonoBehaviour {
     if(shake_is_active){
       shakeTime += Time.deltaTime;
       angel +=1.0f;
-      float sinA = Mathf.Cos(angel);
+      float cosA = Mathf.Cos(angel);
       float yure= 0.025f - shakeTime/10.0f;
        if(yure<0){yure = 0.001f ;}
-      enemySprite.gameObject.transform.position = new Vector3(enemySprite.gameObject.transform.position.x + sinA*yure*-1.0f, enemySprite.gameObject.transform.position.y, enemySprite.gameObject.transform.position.z);
+      enemySprite.gameObject.transform.position = new Vector3(enemySprite.gameObject.transform.position.x + cosA*yure*-1.0f, enemySprite.gameObject.transform.position.y, enemySprite.gameObject.transform.position.z);
       if(shakeTime > 0.2f){
         shake_is_active = false;
         angel = -1.0f;
@@ -440,38 +440,38 @@ public class EnemyControoler : MonoBehaviour {
     
     int rand = UnityEngine.Random.Range(0,totaltGage);
     
-    int pl = 0;
+    int addGage = 0;
     
     for(int i=0; i<GlobalParam.LivePlayerObj.Length; i++){
       switch(i){
         case 0:
           if(GlobalParam.LivePlayerObj[i]){
-            pl += 100;
-            if(pl>rand){ lastTarget = 0;}
+            addGage += 100;
+            if(addGage>rand){ lastTarget = 0;}
           }
           break;
         case 1:
           if(GlobalParam.LivePlayerObj[i]){
-            pl += 50;
-            if(pl>rand){ lastTarget = 1;}
+            addGage += 50;
+            if(addGage>rand){ lastTarget = 1;}
           }
           break;
         case 2:
           if(GlobalParam.LivePlayerObj[i]){
-            pl += 130;
-            if(pl>rand){ lastTarget = 2;} 
+            addGage += 130;
+            if(addGage>rand){ lastTarget = 2;} 
           }
           break;
         case 3:
           if(GlobalParam.LivePlayerObj[i]){
-            pl += 100;
-            if(pl>rand){ lastTarget = 3;}
+            addGage += 100;
+            if(addGage>rand){ lastTarget = 3;}
           }
           break;
         case 4:
           if(GlobalParam.LivePlayerObj[i]){
-            pl += 50;
-            if(pl>rand){ lastTarget = 4;}
+            addGage += 50;
+            if(addGage>rand){ lastTarget = 4;}
           }
           break;
       }

@@ -239,16 +239,16 @@ public class MainButtonController : MonoBehaviour {
 	//ボス挑戦時間表示
 	private void ShowAttackTime(){
 		// Remaining seconds of a 30-second cooldown, with elapsed ticks divided by 10,000,000 to
-		// give whole seconds; e.g. 12 s after oldTime, vasaTime is 18, m is 0 and s is 18, shown
+		// give whole seconds; e.g. 12 s after oldTime, restTime is 18, m is 0 and s is 18, shown
 		// as 00:18.
-		long vasaTime = (30 - ((System.DateTime.Now.Ticks - oldTime) / 10000000 ));
-		float h=(Mathf.Floor(vasaTime / 3600));
-		float m=(Mathf.Floor((vasaTime -h * 3600)/60));
-		float s=(Mathf.Floor(vasaTime % 60));
+		long restTime = (30 - ((System.DateTime.Now.Ticks - oldTime) / 10000000 ));
+		float h=(Mathf.Floor(restTime / 3600));
+		float m=(Mathf.Floor((restTime -h * 3600)/60));
+		float s=(Mathf.Floor(restTime % 60));
 
 		// When the remaining time goes negative, the challenge is re-enabled and both the flag and
 		// a fresh timestamp are saved, so a restart also sees it as available.
-		if(vasaTime < 0){
+		if(restTime < 0){
 
 			if(GlobalParam.langage == 0){
 				attackTime.text = "ボス";
@@ -265,10 +265,10 @@ public class MainButtonController : MonoBehaviour {
 			PlayerPrefs.SetString("AttackTime", oldTime.ToString());
 		}else{
 			if(GlobalParam.langage == 0){
-				attackTime.text = "準備中\nアト"+ string.Format ("{0:00}:{1:00}",m, s, vasaTime % 1 *100);
+				attackTime.text = "準備中\nアト"+ string.Format ("{0:00}:{1:00}",m, s, restTime % 1 *100);
 				attackTime.effectDistance=new Vector2(2.0f,2.0f);
 			}else{
-				attackTime.text = "in preparation\n" + string.Format ("{0:00}:{1:00}",m, s, vasaTime % 1 *100);
+				attackTime.text = "in preparation\n" + string.Format ("{0:00}:{1:00}",m, s, restTime % 1 *100);
 				attackTime.effectDistance=new Vector2(1.0f,1.0f);
 			}
 
